@@ -33,7 +33,7 @@ namespace GALREVAN.OPACModules.LibraryBreadCrumbs.Components
             var url = GetMetaFieldValue(model.ModuleConfig, "Url", "");
             vm.Breadcrumbs.Add(new LibraryBreadcrumbInfo() { Title = title, Url = url });
             vm.HomePageUrl = portalSettings.HomePageUrl;
-            string viewPath = GetViewPath<ModuleViewModel>(model, "LibraryBreadcrumb", "LibraryBreadcrumb.cshtml");
+            string viewPath = GetViewPath(model, "LibraryBreadcrumb", "LibraryBreadcrumb.cshtml");
             return View(viewPath, vm);
         }
     }
